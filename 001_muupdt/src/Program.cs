@@ -38,8 +38,15 @@ namespace muupdt
                 SOUND = true;
             }
 
-            Console.SetWindowSize(100, 25);
-            Console.SetBufferSize(100, 120);            
+            try
+            {
+                Console.SetWindowSize(100, 25);
+                Console.SetBufferSize(100, 120);
+            }
+            catch (NotImplementedException)
+            {
+                // Terminals that cannot be resized keep their size.
+            }
             Console.Title = "Modding-Utils Update-Agent (muupdt.exe)";
             PrintHeader();
 
