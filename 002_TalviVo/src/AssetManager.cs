@@ -148,6 +148,7 @@ namespace TalviVo
                     return false;
                 }
                 FileService.DeleteFolder(assetDir, true);
+                _project.RemoveAssetFromProject(asset);
                 return true;
             }
             _logger.Info($"Adding asset {asset.Name} to project");

@@ -166,6 +166,24 @@ namespace TalviVo
             SaveModProject();
         }
 
+        /// <summary>Remove an asset from Project, that has been added before</summary>
+        /// <param name="asset">Asset that is in the project</param>
+        public void RemoveAssetFromProject(Asset asset)
+        {
+            assetUids.Remove(asset.UID);
+
+            foreach (XmlElement aNode in rmpx.GetElementsByTagName("Asset"))
+            {
+                if (aNode.GetAttribute("uid") == asset.UID)
+                {
+                    aNode.ParentNode.RemoveChild(aNode);
+                    break;
+                }
+            }
+
+            SaveModProject();
+        }
+
         /// <summary>Get current project directory</summary>
         public string GetProjectDirectory() { return projectDir; }
 
@@ -181,14 +199,14 @@ namespace TalviVo
 
         /// <summary>
         /// The project name is the last folder of the path, e.g. "C:\Mods\MyMod" gives "MyMod" and
-        /// the file "C:\Mods\MyMod\MyMod.rmpx". Only backslashes are split, so a path ending in a
-        /// slash yields an empty name.
+        /// the file "C:\Mods\MyMod\MyMod.rmpx". Backslashes and slashes are split, so a path ending
+        /// in a separator yields an empty name.
         /// </summary>
         private bool CreateModProject(string path)
         {
             XmlDocument rmpx = new XmlDocument();
 
-            var pathArray = path.Split('\\');
+            var pathArray = path.Split('\\', '/');
             var name = pathArray[pathArray.Length-1];
 
             try

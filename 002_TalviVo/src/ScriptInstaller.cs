@@ -97,6 +97,14 @@ namespace TalviVo
                 {
                     File.Copy(file, file.Replace(source, destination), true);
                 }
+                //record the script as installed for this GE version
+                if (!script.IsInstalled())
+                {
+                    var node = geInstalledScripts.CreateElement("Script");
+                    node.SetAttribute("id", script.GetId());
+                    geInstalledScripts.SelectSingleNode("//GiantsEditor").AppendChild(node);
+                    geInstalledScripts.Save(CWD + "/Scripts/GEinstall/" + selectedGEversion.Replace(" ", "_") + ".xml");
+                }
                 return true;
             }
             catch
@@ -141,6 +149,7 @@ namespace TalviVo
                 // template must keep the version attribute first.
                 node.Attributes[0].Value = versionString;
 
+                Directory.CreateDirectory(CWD + "/Scripts/GEinstall");
                 geInstalledScripts.Save(CWD + "/Scripts/GEinstall/" + selectedGEversion.Replace(" ", "_") + ".xml");
                 _logger.Info("Created script reference for Giants Editor version " + versionString);
             }

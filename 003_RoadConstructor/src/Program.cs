@@ -12,9 +12,8 @@ namespace RoadConstructor {
                 {
                     _ = MessageBox.Show("No arguments, Target_Dir is missing.\nFile exports will be saved to current working directory.", "Warning, Missing Arguments", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                // Assembly.Location is the full path of the executable file itself, not its
-                // folder, so exports resolve relative to that path.
-                TARGET_DIR = Assembly.GetExecutingAssembly().Location;
+                // The warning names the current working directory, so exports go there.
+                TARGET_DIR = Environment.CurrentDirectory;
             } else {
                 TARGET_DIR = args[0];
             }

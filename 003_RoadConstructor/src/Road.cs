@@ -91,6 +91,10 @@ namespace RoadConstructor {
         public double[] getBoundingSphere() {
             return boundingSphere;
         }
+
+        public double[] getTranslation() {
+            return translation;
+        }
     }
 
 
