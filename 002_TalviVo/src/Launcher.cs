@@ -85,8 +85,10 @@ namespace TalviVo
                 return;
             }
             asset.SelectedVersion = (string)cmbBx_AssetVersions.SelectedItem;
+            var index = lstBx_Assets.SelectedIndex;
             await _assetManager.AddRemoveAsset(asset);
             RefreshAssets();
+            lstBx_Assets.SelectedIndex = index;
         }
 
         private void btn_ShowScripts_Click(object sender, EventArgs e)
