@@ -33,15 +33,16 @@ namespace TalviVo
             }
         }
 
-        private void OpenProject(string path)
+        private bool OpenProject(string path)
         {
-            if (_project.OpenModProject(path) == 0)
+            if (_project.OpenModProject(path) != 0)
             {
-                _settings.UpdateProjectDir(path);
-                lbl_ProjectName.Text = _project.GetProjectName();
-                lbl_FsVersion.Text = _project.GetFsVersion();
-                RefreshAssets();
+                return false;
             }
+            lbl_ProjectName.Text = _project.GetProjectName();
+            lbl_FsVersion.Text = _project.GetFsVersion();
+            RefreshAssets();
+            return true;
         }
 
         private void RefreshAssets()
@@ -56,9 +57,10 @@ namespace TalviVo
 
         private void btn_OpenProject_Click(object sender, EventArgs e)
         {
-            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            // Only a newly chosen project is written to Settings.xml; the one opened at start is there already.
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK && OpenProject(folderBrowserDialog.SelectedPath))
             {
-                OpenProject(folderBrowserDialog.SelectedPath);
+                _settings.UpdateProjectDir(folderBrowserDialog.SelectedPath);
             }
         }
 
