@@ -141,6 +141,10 @@ namespace Tests
             bales.SelectedVersion = "1.0";
             Assert.True(await manager.AddRemoveAsset(bales));
             Assert.True(File.Exists(Path.Combine(dir, "maps/assets/Norleno/Placeables/HayBales/HayBales.xml")));
+            bales = manager.GetAssetList().First(a => a.Name == "HayBales");
+            Assert.True(await manager.AddRemoveAsset(bales));
+            Assert.False(Directory.Exists(Path.Combine(dir, "maps/assets/Norleno/Placeables/HayBales")));
+            Assert.False(manager.GetAssetList().First(a => a.Name == "HayBales").IsInProject);
 
             // A collection with dependencies is not removed; the user is warned.
             var signs = assets.First(a => a.Name == "RoadSigns");

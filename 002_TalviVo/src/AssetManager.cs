@@ -137,7 +137,7 @@ namespace TalviVo
                     MessageBox.Show("This asset is part of a collection. Other packages may have dependencies to textures.\nAutomatic removing is not supported in this Version, Sorry.", "Dependency-Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
-                string assetsRoot = Path.GetFullPath(_project.GetProjectDirectory() + "/maps/assets/Norleno/");
+                string assetsRoot = Path.GetFullPath(_project.GetProjectDirectory() + "/maps/assets/Norleno/" + (asset.IsEmbedded ? "Placeables/" : ""));
                 string assetDir = Path.GetFullPath(assetsRoot + asset.Name);
                 // Both paths are full paths, so a name with ".." that leaves the asset root, or an
                 // empty name that points at the root itself, is refused before the recursive
