@@ -23,7 +23,6 @@ namespace Tests
                 Directory.Delete(Path.Combine(Helpers.BinDir, "Scripts"), true);
             }
             Settings.Instance().ReadSettings();
-            Settings.Instance().ReadSettings();
             return Settings.Instance();
         }
 
@@ -46,21 +45,26 @@ namespace Tests
         [Fact]
         public void Settings_are_created_on_first_start_and_keep_saved_changes()
         {
-            File.Delete(Path.Combine(Helpers.BinDir, "Settings.xml"));
             var settings = Settings.Instance();
+            Assert.True(settings.UpdateProjectDir("/mods/Old"));
+            File.Delete(Path.Combine(Helpers.BinDir, "Settings.xml"));
 
             Assert.False(settings.ReadSettings());
             Assert.True(File.Exists(Path.Combine(Helpers.BinDir, "Settings.xml")));
-            Assert.True(settings.ReadSettings());
+            // The written template is the settings now.
+            Assert.Equal("", settings.GetProjectPath());
 
             settings.updateScripts = !settings.updateScripts;
             var changed = settings.updateScripts;
+            settings.updateMusic = true;
             Assert.True(settings.SaveSettings());
             Assert.True(settings.UpdateProjectDir("/mods/MyMod"));
             settings.updateScripts = !changed;
+            settings.updateMusic = false;
 
             Assert.True(settings.ReadSettings());
             Assert.Equal(changed, settings.updateScripts);
+            Assert.True(settings.updateMusic);
             Assert.Equal("/mods/MyMod", settings.GetProjectPath());
             var assets = LoadXml(Path.Combine(Helpers.BinDir, "Settings.xml")).SelectSingleNode("//Launcher/Assets");
             Assert.Equal(new[] { "cache", "autoUpdate" }, assets.Attributes.Cast<XmlAttribute>().Select(a => a.Name));
@@ -80,14 +84,23 @@ namespace Tests
         }
 
         [Fact]
-        public void Opening_an_invalid_path_or_a_broken_project_fails()
+        public void Opening_an_invalid_path_or_a_broken_project_fails_and_keeps_the_open_one()
         {
+            var dir = NewProject();
             var project = ModProject.Instance();
             Assert.Equal(-1, project.OpenModProject(Path.Combine(Helpers.NewTempDir(), "missing")));
 
-            var dir = Helpers.NewTempDir();
-            File.WriteAllText(Path.Combine(dir, "broken.rmpx"), "<R5ModProject fs=\"FS1\"><R5Assets /></R5ModProject>");
-            Assert.Equal(2, project.OpenModProject(dir));
+            var broken = Helpers.NewTempDir();
+            File.WriteAllText(Path.Combine(broken, "broken.rmpx"), "<R5ModProject fs=\"FS2\"><R5Assets /></R5ModProject>");
+            Assert.Equal(2, project.OpenModProject(broken));
+
+            Helpers.AnswerNextMessageBox("No");
+            Assert.Equal(1, project.OpenModProject(Helpers.NewTempDir()));
+
+            Assert.Equal(dir, project.GetProjectDirectory());
+            Assert.Equal("FS1", project.GetFsVersion());
+            project.AddAssetToProject(new Asset("a0001", "WoodenFence", "", "", "1.0", "", false, false, false) { SelectedVersion = "1.0" });
+            Assert.NotNull(LoadXml(Path.Combine(dir, Path.GetFileName(dir) + ".rmpx")).SelectSingleNode("//R5Assets/Asset[@uid='a0001']"));
         }
 
         [Fact]
@@ -107,6 +120,12 @@ namespace Tests
             Assert.False(fence.IsInProject);
             Assert.True(assets[1].IsEmbedded);
             Assert.True(assets[2].HasDependencies);
+
+            // A game version that the catalogue lacks gives no list.
+            var dir = Helpers.NewTempDir();
+            File.WriteAllText(Path.Combine(dir, "Old.rmpx"), "<R5ModProject fs=\"FS9\" name=\"Old\"><R5Assets /></R5ModProject>");
+            Assert.Equal(0, ModProject.Instance().OpenModProject(dir));
+            Assert.Null(new AssetManager().GetAssetList());
         }
 
         [Fact]
@@ -115,9 +134,18 @@ namespace Tests
             var dir = NewProject();
             var manager = new AssetManager();
             var fence = manager.GetAssetList().First(a => a.Name == "WoodenFence");
-            fence.SelectedVersion = "1.1";
+            // A version that can't be fetched is not recorded.
+            fence.SelectedVersion = "9.9";
+            Assert.False(await manager.AddRemoveAsset(fence));
+            Assert.False(manager.GetAssetList().First(a => a.Name == "WoodenFence").IsInProject);
 
+            // A file that is there already is kept; the others are unpacked beside it.
+            var notes = Path.Combine(dir, "maps/assets/Norleno/WoodenFence/textures/readme.txt");
+            Directory.CreateDirectory(Path.GetDirectoryName(notes));
+            File.WriteAllText(notes, "own notes");
+            fence.SelectedVersion = "1.1";
             Assert.True(await manager.AddRemoveAsset(fence));
+            Assert.Equal("own notes", File.ReadAllText(notes));
             var file = Path.Combine(dir, "maps/assets/Norleno/WoodenFence/WoodenFence.xml");
             Assert.Contains("version=\"1.1\"", File.ReadAllText(file));
             var rmpxPath = Path.Combine(dir, Path.GetFileName(dir) + ".rmpx");
@@ -209,13 +237,10 @@ namespace Tests
         public void Installing_an_uncached_script_downloads_records_and_copies_it()
         {
             FreshSettings();
-            var editorScripts = Path.GetFullPath("C:/Users/" + System.Environment.UserName + "/AppData/Local/" + EditorVersion + "/scripts/");
-            // The editor stand-in: an installed editor has an empty scripts folder.
-            if (Directory.Exists(editorScripts))
-            {
-                Directory.Delete(editorScripts, true);
-            }
+            var editorScripts = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), EditorVersion, "scripts");
+            // The editor stand-in: an installed editor has a scripts folder.
             Directory.CreateDirectory(editorScripts);
+            File.Delete(Path.Combine(editorScripts, "AlignObjects.lua"));
             var installer = new ScriptInstaller();
             var align = installer.GetScriptList(EditorVersion).Where(s => s.GetName() == "AlignObjects").ToList();
 
@@ -227,7 +252,13 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(editorScripts, "AlignObjects.lua")));
             var listed = new ScriptInstaller().GetScriptList(EditorVersion)[0];
             Assert.True(listed.IsCached() && listed.IsInstalled());
-            Assert.False(new ScriptInstaller().GetScriptList("Giants Editor 10.0")[0].IsInstalled());
+
+            // An editor version that is not installed has no scripts folder: the failed copy is
+            // logged and not recorded.
+            installer = new ScriptInstaller();
+            installer.InstallScripts(installer.GetScriptList("Giants Editor 0.1").Take(1).ToList());
+            Assert.Contains("[ERROR] Failed installing script AlignObjects", File.ReadAllLines(Path.Combine(Helpers.BinDir, "TalviVo.log")).Last());
+            Assert.False(new ScriptInstaller().GetScriptList("Giants Editor 0.1")[0].IsInstalled());
         }
 
         [Fact]

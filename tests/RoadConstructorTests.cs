@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using RoadConstructor;
@@ -93,6 +94,36 @@ namespace Tests
             var center = Numbers(its, "bvCenter");
             var radius = Numbers(its, "bvRadius")[0];
             Assert.All(vertices, v => Assert.True(System.Math.Sqrt(v.Zip(center, (a, b) => (a - b) * (a - b)).Sum()) <= radius + 1e-9));
+        }
+
+        [Fact]
+        public void Without_a_target_folder_it_warns_and_exports_into_the_working_folder()
+        {
+            var dir = Helpers.NewTempDir();
+            var cwd = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = dir;
+            try
+            {
+                Helpers.AnswerNextMessageBox("OK");
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.OfType<Form>().FirstOrDefault();
+                    if (form == null) return;
+                    timer.Stop();
+                    Set(form, "txt_Name", "Road");
+                    form.LoadSpline(SplineFile(dir));
+                    ((Button)form.Controls.Find("btn_Export", true)[0]).PerformClick();
+                    form.Close();
+                };
+                timer.Start();
+                typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                System.Environment.CurrentDirectory = cwd;
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "Road.i3d")));
         }
 
         [Fact]

@@ -68,7 +68,7 @@ namespace muupdt
             }
             else
             {
-                PrintFail("Connecting to server @ updates.example >> Timeout");
+                PrintFail("Connecting to server @ updates.example >> Timeout", true);
                 PrintTxt("Press any key to exit.");
                 Console.ReadKey();
                 return;
@@ -112,7 +112,7 @@ namespace muupdt
             }
             else
             {
-                PrintFail("Copying files.");
+                PrintFail("Copying files.", true);
                 CleanTempFiles();
                 PrintTxt("Press any key to exit.");
                 Console.ReadKey();
@@ -154,7 +154,8 @@ namespace muupdt
             }
             catch (WebException ex)
             {
-                return ex.Status != WebExceptionStatus.Timeout;
+                // An HTTP error status is still an answer of the server.
+                return ex.Status == WebExceptionStatus.ProtocolError;
             }
         }
 

@@ -93,9 +93,14 @@ namespace TalviVo
 
             List<Asset> assets = new List<Asset>();
 
-            // Takes the first element named after the game version; if none exists, node is null
-            // and the cast and lookup below throw.
+            // Takes the first element named after the game version; none exists when the catalogue
+            // failed to load or lacks this version, and the caller gets null as without a project.
             var node = AssetRepo.GetElementsByTagName(gameVersion)[0];
+            if (node == null)
+            {
+                _logger.Error($"No assets for game version {gameVersion} in the catalogue.");
+                return null;
+            }
             XmlElement el = (XmlElement)node;
 
             XmlNodeList list = el.GetElementsByTagName("Asset");
@@ -160,9 +165,11 @@ namespace TalviVo
             if (asset.IsEmbedded) { targetPath = _project.GetProjectDirectory() + "/maps/assets/Norleno/Placeables"; }
             else { targetPath = _project.GetProjectDirectory() + "/maps/assets/Norleno/"; }
 
-            // The download result is not checked, so the asset is recorded in the project even
-            // when fetching or unpacking failed.
-            await Task.Run(() => { return FileService.DownloadZipUnpackToPathAsync(sourceUrl, targetPath, false); });
+            // An asset whose fetching or unpacking failed is not recorded in the project.
+            if (!await Task.Run(() => { return FileService.DownloadZipUnpackToPathAsync(sourceUrl, targetPath, false); }))
+            {
+                return false;
+            }
             _project.AddAssetToProject(asset);
             return true;
         }

@@ -108,8 +108,8 @@ namespace TalviVo
                 //copy files over
                 foreach (string newPath in Directory.GetFiles(extractPath, "*.*", SearchOption.AllDirectories))
                 {
-                    // With replace false an existing target file makes File.Copy throw, which the
-                    // catch below turns into false.
+                    // With replace false an existing target file is skipped and kept.
+                    if (!replace && File.Exists(newPath.Replace(extractPath, targetPath))) { continue; }
                     File.Copy(newPath, newPath.Replace(extractPath, targetPath), replace);
                 }
 

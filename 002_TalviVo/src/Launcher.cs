@@ -16,8 +16,6 @@ namespace TalviVo
         {
             InitializeComponent();
             _settings = Settings.Instance();
-            // On a first start Settings has only written the template, so it is read again.
-            _settings.ReadSettings();
             _project = ModProject.Instance();
             _assetManager = new AssetManager();
 

@@ -49,7 +49,8 @@ namespace TalviVo
         /// <returns>0 if sucess. Error: -1 if path is invalid. 1 if project not found and unable to create. 2 if invalid rmpx document found</returns>
         public int OpenModProject(string path)
         {
-            rmpx = new XmlDocument();
+            // The open project's document is replaced only when the new one has been read.
+            var doc = new XmlDocument();
             // Kept so a cancelled or broken open can restore the previous project directory.
             var backupPath = projectDir;
             projectDir = path;
@@ -63,6 +64,7 @@ namespace TalviVo
             }
             catch
             {
+                projectDir = backupPath;
                 _logger.Error("Failed opening Modproject.rmpx, invalid Path.");
                 return -1;
             }
@@ -88,6 +90,7 @@ namespace TalviVo
             rmpxFile = Directory.GetFiles(path, "*.rmpx");
             if (rmpxFile.Length == 0)
             {
+                projectDir = backupPath;
                 _logger.Warning("ModProject.OpenModProject->RC[1]: No projectfile found.");
                 return 1;
             }
@@ -96,17 +99,19 @@ namespace TalviVo
             {
                 // When several .rmpx files exist, the first one returned is used, and the
                 // directory listing gives no order guarantee.
-                rmpx.Load(rmpxFile[0]);
+                doc.Load(rmpxFile[0]);
                 // Both the fs and name attributes are required; a missing one throws and yields
-                // return code 2.
-                fsVersion = rmpx.SelectSingleNode("//R5ModProject").Attributes["fs"].Value;
-                projectName = rmpx.SelectSingleNode("//R5ModProject").Attributes["name"].Value;
+                // return code 2 before the open project's version or name is replaced.
+                var fs = doc.SelectSingleNode("//R5ModProject").Attributes["fs"].Value;
+                projectName = doc.SelectSingleNode("//R5ModProject").Attributes["name"].Value;
+                fsVersion = fs;
 
                 assetUids = new List<string>();
-                foreach(XmlElement aNode in rmpx.GetElementsByTagName("Asset"))
+                foreach(XmlElement aNode in doc.GetElementsByTagName("Asset"))
                 {
                     assetUids.Add(aNode.GetAttribute("uid"));
                 }
+                rmpx = doc;
             }
             catch (Exception e)
             {

@@ -73,7 +73,7 @@ namespace TalviVo
 
         /// <summary>
         /// Mirrors the cached script folder into the editor's scripts folder, overwriting existing
-        /// files. Returns false on any IO failure, which can leave a partial copy behind.
+        /// files. Logs and returns false on any IO failure, which can leave a partial copy behind.
         /// </summary>
         private bool CopyScriptToGE(GEScript script)
         {
@@ -81,8 +81,8 @@ namespace TalviVo
             {
                 //cp source and destination
                 var source = CWD + "/Scripts/Cache/" + script.GetName();
-                // The result is the AppData base plus the version name plus "/scripts/", so the
-                // version string must match the editor's folder name under AppData\Local.
+                // The result is the local application data folder plus the version name plus
+                // "/scripts/", so the version string must match the editor's folder name there.
                 var destination = GEScriptPath + selectedGEversion + "/scripts/";
                 //loop folders
                 foreach (var folder in Directory.GetDirectories(source, "*", SearchOption.AllDirectories))
@@ -107,8 +107,9 @@ namespace TalviVo
                 }
                 return true;
             }
-            catch
+            catch (System.Exception e)
             {
+                _logger.Error("Failed installing script " + script.GetName() + ": " + e.Message);
                 return false;
             }
         }
@@ -122,10 +123,7 @@ namespace TalviVo
             Updater.CheckForUpdates(Updater.UpdateTarget.ut_scripts, true);
             onlineList = Updater.GetScriptVersions();
             displayedScriptList = new List<GEScript>();
-            var winUsr = System.Environment.UserName;
-            // The editor location is built from the user name rather than from the LocalAppData
-            // special folder.
-            GEScriptPath = "C:/Users/" + winUsr + "/AppData/Local/";
+            GEScriptPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "/";
         }
 
         /// <summary>Generate a list with all displayable scripts. Combines cachedScripts, the online list and the installed scripts reference of the selected Giants Editor version.</summary>

@@ -56,24 +56,23 @@ namespace TalviVo
         }
 
         /// <summary>Reload settings from file. Settings.xml</summary>
-        /// <returns>False if Settings.xml document not found</returns>
+        /// <returns>False if Settings.xml document not found or not readable</returns>
         public bool ReadSettings()
         {
             if (File.Exists(cwd + "/Settings.xml"))
             {
                 //load xml
                 xSettings.Load(cwd + "/Settings.xml");
-                ParseXMLDocument();
-                return true;
+                return ParseXMLDocument();
             }
             //if not found, create new settings
             else
             {
                 _logger.Warning("Settings not found, creating new settings for launcher.");
-                // Only the template file is written; the XML document is not loaded, so the
-                // element fields stay null until ReadSettings is called again and saving fails
-                // until then.
+                // The written template is loaded at once, so the settings are usable right away.
                 CreateSettings();
+                xSettings.Load(cwd + "/Settings.xml");
+                ParseXMLDocument();
                 return false;
             }
         }
@@ -136,12 +135,13 @@ namespace TalviVo
         }
 
         /// <summary>Parse the loaded xml document</summary>
-        private void ParseXMLDocument()
+        /// <returns>False if a node is missing or holds no valid value</returns>
+        private bool ParseXMLDocument()
         {
             try
             {
                 // A missing node or non-boolean text throws and ends parsing there; fields set
-                // before keep their values, later ones stay unset, and the error is only logged.
+                // before keep their values, later ones stay unset, and false is returned.
                 updateLauncher = Convert.ToBoolean(xSettings.GetElementsByTagName("AutoUpdate_Launcher")[0].InnerText);
                 updateApps = Convert.ToBoolean(xSettings.GetElementsByTagName("AutoUpdate_Apps")[0].InnerText);
                 updateScripts = Convert.ToBoolean(xSettings.GetElementsByTagName("AutoUpdate_Scripts")[0].InnerText);
@@ -158,8 +158,7 @@ namespace TalviVo
                 // come first.
                 projectDir = xProject.FirstChild.InnerText;
 
-                // Music is on when a chiptune element exists at all; its content is ignored and
-                // the writer never emits it, so saving switches it off on the next load.
+                // Music is on when a chiptune element exists at all; its content is ignored.
                 if (xSettings.SelectSingleNode("//Launcher/chiptune") != null)
                 {
                     updateMusic = true;
@@ -172,7 +171,9 @@ namespace TalviVo
             catch(Exception ex)
             {
                 _logger.Error("Failed parsing Settings.xml: " + ex.ToString());
+                return false;
             }
+            return true;
         }
 
         /// <summary>Save settings to Settings.xml. This will overwrite all data in the file.</summary>
@@ -232,6 +233,12 @@ namespace TalviVo
 
                 var newProject = xDocument.ImportNode(xProject, true);
                 rootElement.AppendChild(newProject);
+
+                //music
+                if (updateMusic)
+                {
+                    rootElement.AppendChild(xDocument.CreateElement(string.Empty, "chiptune", string.Empty));
+                }
 
                 // The file is rebuilt from the fields, so anything in the old file beyond these
                 // elements is dropped.
