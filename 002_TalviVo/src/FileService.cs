@@ -108,9 +108,10 @@ namespace TalviVo
                 //copy files over
                 foreach (string newPath in Directory.GetFiles(extractPath, "*.*", SearchOption.AllDirectories))
                 {
+                    var target = newPath.Replace(extractPath, targetPath);
                     // With replace false an existing target file is skipped and kept.
-                    if (!replace && File.Exists(newPath.Replace(extractPath, targetPath))) { continue; }
-                    File.Copy(newPath, newPath.Replace(extractPath, targetPath), replace);
+                    if (!replace && File.Exists(target)) { continue; }
+                    File.Copy(newPath, target, replace);
                 }
 
                 _logger.Info($"Extracting & copying ok");
